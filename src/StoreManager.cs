@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class StoreManager
+{
+    public static int GetCoins() => PlayerPrefs.GetInt("Coins", 0);
+
+    public static void AddCoins(int coins) => PlayerPrefs.SetInt("Coins", GetCoins() + coins);
+}
