@@ -59,8 +59,6 @@ public class GameObject
         All.Add(this);
     }
 
-    public GameObject gameObject => this;
-
     public void SetActive(bool value) => activeSelf = value;
 
     public T AddComponent<T>() where T : Component, new()
